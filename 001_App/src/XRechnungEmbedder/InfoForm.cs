@@ -6,10 +6,10 @@ using XRechnungEmbedderLicenseClass;
 
 namespace XRechnungEmbedder {
     public partial class InfoForm : Form {
-        public InfoForm(QLicense.LicenseStatus licenseStatus, MyLicense license) {
+        public InfoForm(QLicenseDotNetCore.LicenseStatus licenseStatus, MyLicense license) {
             InitializeComponent();
             // Any status other than VALID leaves the licence control empty.
-            if (licenseStatus == QLicense.LicenseStatus.VALID) {
+            if (licenseStatus == QLicenseDotNetCore.LicenseStatus.VALID) {
                 licenseInfoControl1.ShowLicenseInfo(license);
             } else {
                 unlicensedLbl.Visible = true;

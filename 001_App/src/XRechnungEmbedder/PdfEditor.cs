@@ -16,7 +16,7 @@ namespace XRechnungEmbedder
 		/// </summary>
 		internal static byte[] AddWaterMark(string pdfPath)
 		{
-			SyncfusionLicenseProvider.RegisterLicense(Expressions.c_SyncfusionLicense);
+			SyncfusionLicenseProvider.RegisterLicense(Q.VersionConfigurationHelper.Get(Q.VersionConfigurationHelper.Key.PDFKitLicenseName));
 
 			// Load an existing Pdf document.
 			PdfLoadedDocument loadedDocument = new PdfLoadedDocument(File.ReadAllBytes(pdfPath));
@@ -33,7 +33,7 @@ namespace XRechnungEmbedder
 			// Rotating by -60 degrees turns the whole coordinate system, so the negative X in the
 			// draw point below is measured along the rotated axes, not the page edges.
 			graphics.RotateTransform(-60);
-			graphics.DrawString(Expressions.c_Wasserzeichen, font, PdfPens.Red, PdfBrushes.Red, new PointF(-675, 450));
+			graphics.DrawString(Q.VersionConfigurationHelper.Get(Q.VersionConfigurationHelper.Key.OnlyTestLicenseFileMessage), font, PdfPens.Red, PdfBrushes.Red, new PointF(-675, 450));
 
 			MemoryStream finalPdfMemoryStream = new MemoryStream();
 

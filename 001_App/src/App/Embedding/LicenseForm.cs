@@ -4,10 +4,11 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using a;
 using XRechnungEmbedderLicenseClass;
 
 namespace App.Embedding;
+
+using a;
 
 internal class LicenseForm : Form
 {

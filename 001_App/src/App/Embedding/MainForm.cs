@@ -1,12 +1,13 @@
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using a;
 using QLicenseDotNetCore;
 using XRechnungEmbedder.Properties;
 using XRechnungEmbedderLicenseClass;
 
 namespace App.Embedding;
+
+using a;
 
 internal class MainForm : Form
 {
@@ -406,7 +407,7 @@ internal class MainForm : Form
 		// Moving is offered only for a single selection that is not already at the matching end of
 		// the list. This mirrors the bounds in MoveSelectedItem.
 		moveUpButton.Enabled = pdfListView.SelectedIndices.Count == 1 && !pdfListView.Items[0].Selected;
-		moveDownButton.Enabled = pdfListView.SelectedIndices.Count == 1 && !pdfListView.Items[^1].Selected;
+		moveDownButton.Enabled = pdfListView.SelectedIndices.Count == 1 && !pdfListView.Items[pdfListView.Items.Count - 1].Selected;
 	}
 
 	private void PdfListView_DragDrop(object sender, DragEventArgs e)
@@ -490,7 +491,7 @@ internal class MainForm : Form
 		DialogResult dialogResult = DialogResult.Cancel;
 		using (LicenseForm licenseForm = new LicenseForm())
 		{
-			licenseForm.cj(licenseRequest);
+			licenseForm.CertificatePublicKey = licenseRequest;
 			dialogResult = licenseForm.ShowDialog();
 		}
 		// The licence is reloaded only when the activation dialog returns OK. On cancel, the
@@ -642,7 +643,6 @@ internal class MainForm : Form
 		xmlInTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 		xmlInTextBox.Location = new System.Drawing.Point(15, 41);
 		xmlInTextBox.Name = LicenseText.qb();
-		xmlInTextBox.PlaceholderText = LicenseText.qc();
 		xmlInTextBox.Size = new System.Drawing.Size(519, 23);
 		xmlInTextBox.TabIndex = 4;
 		toolTip.SetToolTip(xmlInTextBox, LicenseText.qd());
@@ -652,7 +652,6 @@ internal class MainForm : Form
 		xmlOutTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 		xmlOutTextBox.Location = new System.Drawing.Point(15, 70);
 		xmlOutTextBox.Name = LicenseText.qe();
-		xmlOutTextBox.PlaceholderText = LicenseText.qf();
 		xmlOutTextBox.Size = new System.Drawing.Size(519, 23);
 		xmlOutTextBox.TabIndex = 5;
 		toolTip.SetToolTip(xmlOutTextBox, LicenseText.qg());

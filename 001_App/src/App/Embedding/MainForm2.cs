@@ -395,7 +395,7 @@ namespace App.Embedding
             DialogResult dr = DialogResult.Cancel;
             using (LicenseForm f1 = new())
             {
-                f1.SetLicensedLanguages(bytes);
+                f1.CertificatePublicKey = bytes;
                 dr = f1.ShowDialog();
                 
             }

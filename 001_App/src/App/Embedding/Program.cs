@@ -23,7 +23,6 @@ namespace App.Embedding
             bool isProgramStart = true;
             if (args != null && args.Length > 0 && args[0].ToUpper() == "INSTALL_FINISHED") { isProgramStart = false; }
 
-            Application.SetHighDpiMode(HighDpiMode.SystemAware);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             MyLicense licenseData = null;
