@@ -155,6 +155,7 @@ namespace App.Embedding
             lvwXRechnungen.DragDrop += OnDragDrop;
             lvwXRechnungen.DragEnter += OnDragEnter;
             lvwXRechnungen.KeyDown += LvwXRechnungen_KeyDown;
+            lvwXRechnungen.SelectedIndexChanged += LvsXRechnungen_SelectedIndexChanged;
             // 
             // clnName
             // 
