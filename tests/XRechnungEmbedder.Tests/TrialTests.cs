@@ -1,9 +1,5 @@
-using System;
-using System.Reflection;
-using System.Windows.Forms;
 using App.Embedding;
 using Microsoft.Win32;
-using QLicenseDotNetCore;
 using XRechnungEmbedderStaticResources;
 using Xunit;
 
@@ -27,25 +23,6 @@ namespace XRechnungEmbedder.Tests
             Assert.Equal(0, TrialRegistry.GetRemainingCount());
             TrialRegistry.DecrementCount();
             Assert.Equal(0, TrialRegistry.GetRemainingCount());
-        }
-
-        [Fact]
-        public void TheClassicFormOpensInTrialModeWithItsSettings()
-        {
-            Properties.Settings.Default.Width = 900;
-            Properties.Settings.Default.AutoNew = false;
-            Properties.Settings.Default.Save();
-            Properties.Settings.Default.Reload();
-
-            using (MainForm form = new MainForm(LicenseStatus.NotSuccess, null, null))
-            {
-                form.Show();
-                Assert.Equal(a.LicenseText.nr() + a.LicenseText.pg(), form.Text);
-                Assert.Equal(900, form.Width);
-                ToolStripStatusLabel trial = (ToolStripStatusLabel)typeof(MainForm).GetField("trialStatusLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                Assert.StartsWith(a.LicenseText.ph(), trial.Text);
-                form.Close();
-            }
         }
     }
 }

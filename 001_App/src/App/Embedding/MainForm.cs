@@ -7,6 +7,7 @@ using XRechnungEmbedderLicenseClass;
 
 namespace App.Embedding;
 
+// Inside the namespace, so LicenseText is a.LicenseText and not the licence library's namespace.
 using a;
 
 internal class MainForm : Form
