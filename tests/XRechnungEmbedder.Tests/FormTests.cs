@@ -8,12 +8,12 @@ using Xunit;
 
 namespace XRechnungEmbedder.Tests
 {
-    /// <summary>The classic window, driven through the members its controls call.</summary>
+    /// <summary>The two windows, driven through the members their controls call.</summary>
     public class FormTests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        private static T Field<T>(MainForm form, string name) => (T)typeof(MainForm).GetField(name, Private).GetValue(form);
+        private static T Field<T>(Form form, string name) => (T)form.GetType().GetField(name, Private).GetValue(form);
 
         private static object Call(MainForm form, string name, params object[] arguments) => typeof(MainForm).GetMethod(name, Private).Invoke(form, arguments);
 
@@ -64,6 +64,30 @@ namespace XRechnungEmbedder.Tests
                 Assert.Equal(new[] { a, b }, Listed());
                 Call(form, "ResetInputs");
                 Assert.Empty(list.Items.Cast<ListViewItem>());
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TheMaterialFormShowsTheTrialAndFollowsTheListSelection()
+        {
+            LicenseHelper.LoadLicense(out XRechnungEmbedderLicenseClass.MyLicense license, out LicenseStatus status, out byte[] key);
+            using (TestFiles files = new TestFiles())
+            using (MainForm2 form = new MainForm2(status, license, key))
+            {
+                form.Show();
+                ToolStripStatusLabel trial = Field<ToolStripStatusLabel>(form, "tslblSingleRun");
+                Assert.StartsWith(Resources.fOberflaecheNochMoeglicheDurchlaeufe + TrialRegistry.GetRemainingCount() + " ", trial.Text);
+                typeof(MainForm2).GetMethod("AddFilesFromFilesystem", Private).Invoke(form, new object[] { new List<string> { files.Pdf("a.pdf"), files.Pdf("b.pdf") } });
+                ListView list = Field<ListView>(form, "lvwXRechnungen");
+
+                list.Items[0].Selected = true;
+                Assert.False(Field<Control>(form, "btnListItemUp").Enabled);
+                Assert.True(Field<Control>(form, "btnListProcessBack").Enabled);
+                list.Items[0].Selected = false;
+                list.Items[1].Selected = true;
+                Assert.True(Field<Control>(form, "btnListItemUp").Enabled);
+                Assert.False(Field<Control>(form, "btnListProcessBack").Enabled);
                 form.Close();
             }
         }
