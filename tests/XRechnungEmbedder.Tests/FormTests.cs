@@ -15,7 +15,7 @@ namespace XRechnungEmbedder.Tests
 
         private static T Field<T>(Form form, string name) => (T)form.GetType().GetField(name, Private).GetValue(form);
 
-        private static object Call(MainForm form, string name, params object[] arguments) => typeof(MainForm).GetMethod(name, Private).Invoke(form, arguments);
+        private static object Call<TForm>(TForm form, string name, params object[] arguments) where TForm : Form => typeof(TForm).GetMethod(name, Private).Invoke(form, arguments);
 
         [Fact]
         public void TheClassicFormOpensInTrialModeWithItsSettings()
@@ -54,10 +54,10 @@ namespace XRechnungEmbedder.Tests
                 Assert.Equal(new[] { a, b, c }, Listed());
 
                 list.Items[2].Selected = true;
-                Call(null, "MoveSelectedItem", list, -1);
+                Call<MainForm>(null, "MoveSelectedItem", list, -1);
                 Assert.Equal(new[] { a, c, b }, Listed());
-                Call(null, "MoveSelectedItem", list, -1);
-                Call(null, "MoveSelectedItem", list, -1);
+                Call<MainForm>(null, "MoveSelectedItem", list, -1);
+                Call<MainForm>(null, "MoveSelectedItem", list, -1);
                 Assert.Equal(new[] { c, a, b }, Listed());
 
                 Call(form, "RemoveSelectedItems");
@@ -78,7 +78,7 @@ namespace XRechnungEmbedder.Tests
                 form.Show();
                 ToolStripStatusLabel trial = Field<ToolStripStatusLabel>(form, "tslblSingleRun");
                 Assert.StartsWith(Resources.fOberflaecheNochMoeglicheDurchlaeufe + TrialRegistry.GetRemainingCount() + " ", trial.Text);
-                typeof(MainForm2).GetMethod("AddFilesFromFilesystem", Private).Invoke(form, new object[] { new List<string> { files.Pdf("a.pdf"), files.Pdf("b.pdf") } });
+                Call(form, "AddFilesFromFilesystem", new List<string> { files.Pdf("a.pdf"), files.Pdf("b.pdf") });
                 ListView list = Field<ListView>(form, "lvwXRechnungen");
 
                 list.Items[0].Selected = true;
