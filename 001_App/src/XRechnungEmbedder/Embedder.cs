@@ -70,9 +70,11 @@ namespace XRechnungEmbedder
             if (namespaces.ContainsKey("cbc"))
             {
                 XNamespace cbc = namespaces["cbc"];
-                // First() throws if the document has no element of this name, and only children of
-                // the first match are checked for duplicates and used as insertion points.
-                XElement additionalDocumentReference = y.Descendants(cbc + "AdditionalDocumentReference").First();
+                XNamespace cac = namespaces["cac"];
+                // First() throws if the document has no element of this name. The references stand
+                // side by side in the first one's parent, so its references are checked for
+                // duplicates and used as insertion points.
+                XElement additionalDocumentReference = y.Descendants(cac + "AdditionalDocumentReference").First().Parent;
 
                 string name = fileToEmbed.Name;
                 int counter = 0;
@@ -85,9 +87,9 @@ namespace XRechnungEmbedder
                 {
                     counter++;
 
-                    if (additionalDocumentReference.Elements(cbc + "AdditionalDocumentReference").Count() != 0)
+                    if (additionalDocumentReference.Elements(cac + "AdditionalDocumentReference").Count() != 0)
                     {
-                        if (additionalDocumentReference.Elements(cbc + "AdditionalDocumentReference").Descendants(cbc + "ID").Where(x => x.Value == name).Count() > 0)
+                        if (additionalDocumentReference.Elements(cac + "AdditionalDocumentReference").Descendants(cbc + "ID").Where(x => x.Value == name).Count() > 0)
                         {
                             name = Path.GetFileNameWithoutExtension(fileToEmbed.Name) + counter.ToString() + Path.GetExtension(fileToEmbed.Name);
                         }
@@ -103,24 +105,26 @@ namespace XRechnungEmbedder
                 }
 
 
-                // Builds the new reference. The payload is the Base64 text of the Attachment
-                // element, and mimeCode is null for an extension the mapping does not know.
-                XElement xDocument = new XElement(cbc + "AdditionalDocumentReference",
+                // Builds the new reference. The payload is the Base64 text of the embedded binary
+                // object in the Attachment, and mimeCode is null for an extension the mapping does
+                // not know.
+                XElement xDocument = new XElement(cac + "AdditionalDocumentReference",
                     new XElement(cbc + "ID", name),
                     new XElement(cbc + "DocumentType", "Zusätzliches Dokument"),
-                    new XElement(cbc + "Attachment",
-                        new XAttribute("filename", fileToEmbed.Name),
-                        new XAttribute("mimeCode", fileToEmbed.MimeCode),
-                        fileToEmbed.Base64String)
+                    new XElement(cac + "Attachment",
+                        new XElement(cbc + "EmbeddedDocumentBinaryObject",
+                            new XAttribute("filename", fileToEmbed.Name),
+                            new XAttribute("mimeCode", fileToEmbed.MimeCode),
+                            fileToEmbed.Base64String))
                     );
 
                 XElement first;
                 // Picks the element to insert after, in priority order: behind the last existing
-                // nested reference, otherwise behind the last of the listed child elements. This
+                // reference, otherwise behind the last of the listed child elements. This
                 // keeps the new node after its siblings in schema order.
-                if (additionalDocumentReference.Elements(cbc + "AdditionalDocumentReference").Count() != 0)
+                if (additionalDocumentReference.Elements(cac + "AdditionalDocumentReference").Count() != 0)
                 {
-                    first = additionalDocumentReference.Elements(cbc + "AdditionalDocumentReference").Last();
+                    first = additionalDocumentReference.Elements(cac + "AdditionalDocumentReference").Last();
                 }
                 else if (additionalDocumentReference.Elements(cbc + "DocumentTypeCode").Count() != 0)
                 {
@@ -175,7 +179,7 @@ namespace XRechnungEmbedder
                     // across every AdditionalReferencedDocument.
                     if (y.Descendants(ram + "AdditionalReferencedDocument").Count() != 0)
                     {
-                        if (y.Descendants(ram + "AdditionalReferencedDocument").Descendants(qdt + "FormattedID").Where(x => x.Value == name ).Count() > 0)
+                        if (y.Descendants(ram + "AdditionalReferencedDocument").Descendants(ram + "IssuerAssignedID").Where(x => x.Value == name ).Count() > 0)
                         {
                             name = Path.GetFileNameWithoutExtension(fileToEmbed.Name) + counter.ToString() + Path.GetExtension(fileToEmbed.Name);
                         }
@@ -192,13 +196,12 @@ namespace XRechnungEmbedder
 
 
                 XElement xDocument = new XElement(ram + "AdditionalReferencedDocument",
-                    new XElement(qdt + "FormattedID", name),
-                    new XElement(ram + "TypeCode",
-                        new XElement(qdt + "FormattedCode",
-                            new XAttribute("mimeCode", fileToEmbed.MimeCode),
-                            new XAttribute("filename", fileToEmbed.Name),
-                            fileToEmbed.Base64String
-                        )
+                    new XElement(ram + "IssuerAssignedID", name),
+                    new XElement(ram + "TypeCode", "916"),
+                    new XElement(ram + "AttachmentBinaryObject",
+                        new XAttribute("mimeCode", fileToEmbed.MimeCode),
+                        new XAttribute("filename", fileToEmbed.Name),
+                        fileToEmbed.Base64String
                     )
                 );
 
@@ -238,38 +241,38 @@ namespace XRechnungEmbedder
                 {
                     first = y.Descendants(ram + "SubordinateTradeLineItemAssociation").Last();
                 }
-                else if (y.Descendants(qdt + "IncludedTradeTax").Count() != 0)
+                else if (y.Descendants(ram + "IncludedTradeTax").Count() != 0)
                 {
-                    first = y.Descendants(qdt + "IncludedTradeTax").Last();
+                    first = y.Descendants(ram + "IncludedTradeTax").Last();
                 }
-                else if (y.Descendants(qdt + "ApplicableTradeTax").Count() != 0)
+                else if (y.Descendants(ram + "ApplicableTradeTax").Count() != 0)
                 {
-                    first = y.Descendants(qdt + "ApplicableTradeTax").Last();
+                    first = y.Descendants(ram + "ApplicableTradeTax").Last();
                 }
-                else if (y.Descendants(qdt + "BillingSpecifiedPeriod").Count() != 0)
+                else if (y.Descendants(ram + "BillingSpecifiedPeriod").Count() != 0)
                 {
-                    first = y.Descendants(qdt + "BillingSpecifiedPeriod").Last();
+                    first = y.Descendants(ram + "BillingSpecifiedPeriod").Last();
                 }
-                else if (y.Descendants(qdt + "DuePayableAmount").Count() != 0)
+                else if (y.Descendants(ram + "DuePayableAmount").Count() != 0)
                 {
-                    first = y.Descendants(qdt + "DuePayableAmount").Last();
+                    first = y.Descendants(ram + "DuePayableAmount").Last();
                 }
-                else if (y.Descendants(qdt + "PurchaseOrderReferencedDocument").Count() != 0)
+                else if (y.Descendants(ram + "PurchaseOrderReferencedDocument").Count() != 0)
                 {
-                    first = y.Descendants(qdt + "PurchaseOrderReferencedDocument").Last();
+                    first = y.Descendants(ram + "PurchaseOrderReferencedDocument").Last();
                 }
-                else if (y.Descendants(qdt + "UltimateCustomerOrderReferencedDocument").Count() != 0)
+                else if (y.Descendants(ram + "UltimateCustomerOrderReferencedDocument").Count() != 0)
                 {
-                    first = y.Descendants(qdt + "UltimateCustomerOrderReferencedDocument").Last();
+                    first = y.Descendants(ram + "UltimateCustomerOrderReferencedDocument").Last();
                 }
-                else if (y.Descendants(qdt + "SpecifiedLogisticsServiceCharge").Count() != 0)
+                else if (y.Descendants(ram + "SpecifiedLogisticsServiceCharge").Count() != 0)
                 {
-                    first = y.Descendants(qdt + "SpecifiedLogisticsServiceCharge").Last();
+                    first = y.Descendants(ram + "SpecifiedLogisticsServiceCharge").Last();
                 }
                 else
                 {
                     // Last() throws if the document contains none of the candidates.
-                    first = y.Descendants(qdt + "SpecifiedTradeAllowanceCharge").Last();
+                    first = y.Descendants(ram + "SpecifiedTradeAllowanceCharge").Last();
                 }
 
 
@@ -335,28 +338,28 @@ namespace XRechnungEmbedder
                     mimeCode = "application/xml";
                     break;
                 case ".xlsx":
-                    mimeCode = "application/xlsx";
+                    mimeCode = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
                     break;
                 case ".xlsm":
-                    mimeCode = "application/xlsx";
+                    mimeCode = "application/vnd.ms-excel.sheet.macroEnabled.12";
                     break;
                 case ".csv":
-                    mimeCode = "plain/csv";
+                    mimeCode = "text/csv";
                     break;
                 case ".png":
-                    mimeCode = "plain/png";
+                    mimeCode = "image/png";
                     break;
                 case ".jpg":
-                    mimeCode = "plain/jpg";
+                    mimeCode = "image/jpeg";
                     break;
                 case ".odt":
-                    mimeCode = "application/zip";
+                    mimeCode = "application/vnd.oasis.opendocument.text";
                     break;
                 case ".ods":
-                    mimeCode = "application/zip";
+                    mimeCode = "application/vnd.oasis.opendocument.spreadsheet";
                     break;
                 case ".docx":
-                    mimeCode = "application/docx";
+                    mimeCode = "application/vnd.openxmlformats-officedocument.wordprocessingml.document";
                     break;
                 default:
                     mimeCode = null;
