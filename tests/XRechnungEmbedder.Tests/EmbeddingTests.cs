@@ -13,9 +13,9 @@ namespace XRechnungEmbedder.Tests
 {
     public class EmbeddingTests
     {
+        private static readonly XNamespace Cac = "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2";
         private static readonly XNamespace Cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2";
         private static readonly XNamespace Ram = "urn:un:unece:uncefact:data:standard:ReusableAggregateBusinessInformationEntity:100";
-        private static readonly XNamespace Qdt = "urn:un:unece:uncefact:data:standard:QualifiedDataType:100";
 
         private static XDocument Embed(TestFiles files, string xml, List<string> pdfs, bool licensed)
         {
@@ -26,21 +26,23 @@ namespace XRechnungEmbedder.Tests
         }
 
         [Fact]
-        public void UblGetsEachPdfAsBase64WithNameMimeTypeAndNumberedRepeats()
+        public void UblGetsEachFileAsBase64BesideTheReferencesWithNameMimeTypeAndNumberedRepeats()
         {
             using (TestFiles files = new TestFiles())
             {
                 string a = files.Pdf("a.pdf");
                 string again = files.Pdf("other/a.pdf");
                 string b = files.Pdf("b.pdf");
-                XDocument result = Embed(files, files.Text("ubl.xml", TestFiles.Ubl), new List<string> { a, again, b }, true);
+                List<string> list = new List<string> { a, again, b, files.Text("c.png", "png"), files.Text("d.ods", "ods") };
+                XDocument result = Embed(files, files.Text("ubl.xml", TestFiles.Ubl), list, true);
 
-                List<XElement> added = result.Descendants(Cbc + "AdditionalDocumentReference").First().Elements(Cbc + "AdditionalDocumentReference").ToList();
-                Assert.Equal(new[] { "a.pdf", "a1.pdf", "b.pdf" }, added.Select(x => x.Element(Cbc + "ID").Value));
-                XElement attachment = added[1].Element(Cbc + "Attachment");
-                Assert.Equal("a.pdf", attachment.Attribute("filename").Value);
-                Assert.Equal("application/pdf", attachment.Attribute("mimeCode").Value);
-                Assert.Equal(File.ReadAllBytes(again), Convert.FromBase64String(attachment.Value));
+                List<XElement> references = result.Root.Elements(Cac + "AdditionalDocumentReference").ToList();
+                Assert.Equal(new[] { "Lieferschein", "a.pdf", "a1.pdf", "b.pdf", "c.png", "d.ods" }, references.Select(x => x.Element(Cbc + "ID").Value));
+                Assert.Equal(Cac + "AccountingSupplierParty", ((XElement)references.Last().NextNode).Name);
+                List<XElement> embedded = references.Skip(1).Select(x => x.Element(Cac + "Attachment").Element(Cbc + "EmbeddedDocumentBinaryObject")).ToList();
+                Assert.Equal("a.pdf", embedded[1].Attribute("filename").Value);
+                Assert.Equal(new[] { "application/pdf", "application/pdf", "application/pdf", "image/png", "application/vnd.oasis.opendocument.spreadsheet" }, embedded.Select(x => x.Attribute("mimeCode").Value));
+                Assert.Equal(File.ReadAllBytes(again), Convert.FromBase64String(embedded[1].Value));
             }
         }
 
@@ -54,11 +56,12 @@ namespace XRechnungEmbedder.Tests
                 XDocument result = Embed(files, files.Text("cii.xml", TestFiles.Cii), new List<string> { a, again }, true);
 
                 List<XElement> added = result.Descendants(Ram + "AdditionalReferencedDocument").ToList();
-                Assert.Equal(new[] { "a.pdf", "a1.pdf" }, added.Select(x => x.Element(Qdt + "FormattedID").Value));
+                Assert.Equal(new[] { "a.pdf", "a1.pdf" }, added.Select(x => x.Element(Ram + "IssuerAssignedID").Value));
                 Assert.Equal(Ram + "BuyerTradeParty", ((XElement)added[0].PreviousNode).Name);
-                XElement code = added[0].Element(Ram + "TypeCode").Element(Qdt + "FormattedCode");
-                Assert.Equal("application/pdf", code.Attribute("mimeCode").Value);
-                Assert.Equal(File.ReadAllBytes(a), Convert.FromBase64String(code.Value));
+                Assert.Equal("916", added[0].Element(Ram + "TypeCode").Value);
+                XElement attachment = added[0].Element(Ram + "AttachmentBinaryObject");
+                Assert.Equal("application/pdf", attachment.Attribute("mimeCode").Value);
+                Assert.Equal(File.ReadAllBytes(a), Convert.FromBase64String(attachment.Value));
             }
         }
 
@@ -71,7 +74,7 @@ namespace XRechnungEmbedder.Tests
                 byte[] original = File.ReadAllBytes(a);
                 XDocument result = Embed(files, files.Text("ubl.xml", TestFiles.Ubl), new List<string> { a }, false);
 
-                byte[] embedded = Convert.FromBase64String(result.Descendants(Cbc + "Attachment").Single().Value);
+                byte[] embedded = Convert.FromBase64String(result.Descendants(Cbc + "EmbeddedDocumentBinaryObject").Single().Value);
                 Assert.Equal(original, File.ReadAllBytes(a));
                 Assert.NotEqual(original, embedded);
                 using (PdfDocument watermarked = PdfReader.Open(new MemoryStream(embedded), PdfDocumentOpenMode.Import))

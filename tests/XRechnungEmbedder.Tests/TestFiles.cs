@@ -12,12 +12,13 @@ namespace XRechnungEmbedder.Tests
     internal sealed class TestFiles : IDisposable
     {
         internal const string Ubl = @"<?xml version=""1.0"" encoding=""UTF-8""?>
-<ubl:Invoice xmlns:ubl=""urn:oasis:names:specification:ubl:schema:xsd:Invoice-2"" xmlns:cbc=""urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2"">
+<ubl:Invoice xmlns:ubl=""urn:oasis:names:specification:ubl:schema:xsd:Invoice-2"" xmlns:cac=""urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2"" xmlns:cbc=""urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2"">
   <cbc:ID>R-1001</cbc:ID>
-  <cbc:AdditionalDocumentReference>
+  <cac:AdditionalDocumentReference>
     <cbc:ID>Lieferschein</cbc:ID>
     <cbc:DocumentDescription>Lieferschein 4711</cbc:DocumentDescription>
-  </cbc:AdditionalDocumentReference>
+  </cac:AdditionalDocumentReference>
+  <cac:AccountingSupplierParty />
 </ubl:Invoice>";
 
         internal const string Cii = @"<?xml version=""1.0"" encoding=""UTF-8""?>

@@ -53,14 +53,16 @@ namespace a
         internal static string kg() => "Attachment";
         internal static string kh() => "ValidityPeriod";
         internal static string ki() => "IssuerParty";
+        internal static string ts() => "cac";
+        internal static string tt() => "EmbeddedDocumentBinaryObject";
 
         // XmlEmbedder: CII
         internal static string kj() => "ram";
         internal static string kk() => "qdt";
         internal static string kl() => "AdditionalReferencedDocument";
-        internal static string km() => "FormattedID";
+        internal static string km() => "IssuerAssignedID";
         internal static string kn() => "TypeCode";
-        internal static string ko() => "FormattedCode";
+        internal static string ko() => "AttachmentBinaryObject";
         internal static string kp() => "DetailInformation";
         internal static string kq() => "AttachmentBinaryObject";
         internal static string kr() => "Insurance";
@@ -84,18 +86,21 @@ namespace a
         internal static string lj() => "PayeeTradeParty";
         internal static string lk() => "InvoiceeTradeParty";
         internal static string ll() => "BuyerOrderReferencedDocument";
+        internal static string tu() => "916";
         internal static string lm() => "Ungültige XML-Datei - EN16931-Schema oder D16B konnte nicht gefunden werden.";
 
         // EmbeddedFile: MIME types
         internal static string ln() => "application/pdf";
-        internal static string lo() => "application/xlsx";
+        internal static string lo() => "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
         internal static string lp() => "application/xml";
-        internal static string lq() => "plain/csv";
-        internal static string lr() => "application/zip";
-        internal static string ls() => "plain/png";
-        internal static string lt() => "plain/jpg";
-        internal static string lu() => "application/docx";
+        internal static string lq() => "text/csv";
+        internal static string lr() => "application/vnd.oasis.opendocument.text";
+        internal static string ls() => "image/png";
+        internal static string lt() => "image/jpeg";
+        internal static string lu() => "application/vnd.openxmlformats-officedocument.wordprocessingml.document";
         internal static string lv() => "text/plain";
+        internal static string tv() => "application/vnd.ms-excel.sheet.macroEnabled.12";
+        internal static string tw() => "application/vnd.oasis.opendocument.spreadsheet";
 
         // LicenseForm
         internal static string lw() => "%0D%0A";

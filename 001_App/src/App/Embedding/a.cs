@@ -283,9 +283,10 @@ namespace App.Embedding
             if (namespaces.ContainsKey(a.LicenseText.jt()))
             {
                 XNamespace ram = namespaces[a.LicenseText.jt()];
+                XNamespace cac = namespaces[a.LicenseText.ts()];
                 // First() throws InvalidOperationException when the document has no such element.
-                // The attachment always goes under the first one.
-                XElement refd = xmldoc.Descendants(ram + a.LicenseText.ju()).First();
+                // The attachment always goes beside the references in the first one's parent.
+                XElement refd = xmldoc.Descendants(cac + a.LicenseText.ju()).First().Parent;
                 string internalfilename = mfd.FileName;
                 int i = 0;
                 bool ready = false;
@@ -298,11 +299,11 @@ namespace App.Embedding
 
                     // With no attachment elements yet, any name is free and the loop stops on its
                     // first pass.
-                    if (refd.Elements(ram + a.LicenseText.jv()).Count() != 0)
+                    if (refd.Elements(cac + a.LicenseText.jv()).Count() != 0)
                     {
-                        // Only the names inside this reference element are compared, not the
+                        // Only the names inside these reference elements are compared, not the
                         // file-name attribute set further down.
-                        if (refd.Elements(ram + a.LicenseText.jv()).Descendants(ram + a.LicenseText.jw()).Where(x => x.Value == internalfilename).Count() > 0)
+                        if (refd.Elements(cac + a.LicenseText.jv()).Descendants(ram + a.LicenseText.jw()).Where(x => x.Value == internalfilename).Count() > 0)
                         {
                             // The counter goes between the base name and the extension, so the
                             // extension and the MIME type stay as they were.
@@ -319,23 +320,24 @@ namespace App.Embedding
                     }
                 }
 
-                XElement newdoc = new XElement(ram + a.LicenseText.jv(),
+                XElement newdoc = new XElement(cac + a.LicenseText.jv(),
                     new XElement(ram + a.LicenseText.jw(), internalfilename),
                     new XElement(ram + a.LicenseText.jx(), a.LicenseText.jy()),
-                    new XElement(ram + a.LicenseText.jz(),
-                        new XAttribute(a.LicenseText.ka(), mfd.FileName),
-                        new XAttribute(a.LicenseText.kb(), mfd.MimeType),
-                        mfd.Base64Content
-                        )
+                    new XElement(cac + a.LicenseText.jz(),
+                        new XElement(ram + a.LicenseText.tt(),
+                            new XAttribute(a.LicenseText.ka(), mfd.FileName),
+                            new XAttribute(a.LicenseText.kb(), mfd.MimeType),
+                            mfd.Base64Content
+                            ))
                     );
 
                 XElement refdinsert;
                 // The checks run in a fixed order of preference. The new element goes after the
                 // last match of the first element name found, which keeps an existing attachment
                 // group together. Changing the order changes where attachments land.
-                if (refd.Elements(ram + a.LicenseText.jv()).Count() != 0)
+                if (refd.Elements(cac + a.LicenseText.jv()).Count() != 0)
                 {
-                    refdinsert = refd.Elements(ram + a.LicenseText.jv()).Last();
+                    refdinsert = refd.Elements(cac + a.LicenseText.jv()).Last();
                 }
                 else if (refd.Elements(ram + a.LicenseText.kc()).Count() != 0)
                 {
@@ -393,7 +395,7 @@ namespace App.Embedding
                     // unique across every attachment element, whatever its parent.
                     if (xmldoc.Descendants(fe + a.LicenseText.kl()).Count() != 0)
                     {
-                        if (xmldoc.Descendants(fe + a.LicenseText.kl()).Descendants(xsi + a.LicenseText.km()).Where(x => x.Value == internalfilename).Count() > 0)
+                        if (xmldoc.Descendants(fe + a.LicenseText.kl()).Descendants(fe + a.LicenseText.km()).Where(x => x.Value == internalfilename).Count() > 0)
                         {
                             internalfilename = Path.GetFileNameWithoutExtension(mfd.FileName) + i.ToString() + Path.GetExtension(mfd.FileName);
                         }
@@ -411,13 +413,13 @@ namespace App.Embedding
 
 
                 XElement newdoc = new XElement(fe + a.LicenseText.kl(),
-                    new XElement(xsi + a.LicenseText.km(), internalfilename),
-                         new XElement(fe + a.LicenseText.kn(),
-                new XElement(xsi + a.LicenseText.ko(),
+                    new XElement(fe + a.LicenseText.km(), internalfilename),
+                         new XElement(fe + a.LicenseText.kn(), a.LicenseText.tu()),
+                new XElement(fe + a.LicenseText.ko(),
                         new XAttribute(a.LicenseText.kb(), mfd.MimeType),
                         new XAttribute(a.LicenseText.ka(), mfd.FileName),
                          mfd.Base64Content
-                        )));
+                        ));
 
 
 
@@ -461,67 +463,67 @@ namespace App.Embedding
                 {
                     refdinsert = xmldoc.Descendants(fe + a.LicenseText.kw()).Last();
                 }
-                else if (xmldoc.Descendants(xsi + a.LicenseText.kx()).Count() != 0)
+                else if (xmldoc.Descendants(fe + a.LicenseText.kx()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.kx()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.kx()).Last();
                 }
-                else if (xmldoc.Descendants(xsi + a.LicenseText.ky()).Count() != 0)
+                else if (xmldoc.Descendants(fe + a.LicenseText.ky()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.ky()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.ky()).Last();
                 }
-                else if (xmldoc.Descendants(xsi + a.LicenseText.kz()).Count() != 0)
+                else if (xmldoc.Descendants(fe + a.LicenseText.kz()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.kz()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.kz()).Last();
                 }
-                else if (xmldoc.Descendants(xsi + a.LicenseText.la()).Count() != 0)
+                else if (xmldoc.Descendants(fe + a.LicenseText.la()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.la()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.la()).Last();
                 }
-                else if (xmldoc.Descendants(xsi + a.LicenseText.lb()).Count() != 0)
+                else if (xmldoc.Descendants(fe + a.LicenseText.lb()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.lb()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.lb()).Last();
                 }
-                else if (xmldoc.Descendants(xsi + a.LicenseText.lc()).Count() != 0)
+                else if (xmldoc.Descendants(fe + a.LicenseText.lc()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.lc()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.lc()).Last();
                 }
-                else if (xmldoc.Descendants(xsi + a.LicenseText.ld()).Count() != 0)
+                else if (xmldoc.Descendants(fe + a.LicenseText.ld()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.ld()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.ld()).Last();
                 }
-                else if (xmldoc.Descendants(xsi + a.LicenseText.le()).Count() != 0)
+                else if (xmldoc.Descendants(fe + a.LicenseText.le()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.le()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.le()).Last();
                 }
-                else if (xmldoc.Descendants(xsi + a.LicenseText.lf()).Count() != 0)
+                else if (xmldoc.Descendants(fe + a.LicenseText.lf()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.lf()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.lf()).Last();
                 }
-                else if (xmldoc.Descendants(xsi + a.LicenseText.lg()).Count() != 0)
+                else if (xmldoc.Descendants(fe + a.LicenseText.lg()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.lg()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.lg()).Last();
                 }
-                else if (xmldoc.Descendants(xsi + a.LicenseText.lh()).Count() != 0)
+                else if (xmldoc.Descendants(fe + a.LicenseText.lh()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.lh()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.lh()).Last();
                 }
-                else if (xmldoc.Descendants(xsi + a.LicenseText.li()).Count() != 0)
+                else if (xmldoc.Descendants(fe + a.LicenseText.li()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.li()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.li()).Last();
                 }
-                else if (xmldoc.Descendants(xsi + a.LicenseText.lj()).Count() != 0)
+                else if (xmldoc.Descendants(fe + a.LicenseText.lj()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.lj()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.lj()).Last();
                 }
-                else if (xmldoc.Descendants(xsi + a.LicenseText.lk()).Count() != 0)
+                else if (xmldoc.Descendants(fe + a.LicenseText.lk()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.lk()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.lk()).Last();
                 }
                 else
                 {
                     // If no candidate element exists, Last() throws InvalidOperationException and
                     // nothing is added.
-                    refdinsert = xmldoc.Descendants(xsi + a.LicenseText.ll()).Last();
+                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.ll()).Last();
                 }
 
                 refdinsert.AddAfterSelf(newdoc);
@@ -627,7 +629,7 @@ namespace App.Embedding
             }
             else if (ext == a.LicenseText.jk())
             {
-                MimeType = a.LicenseText.lo();
+                MimeType = a.LicenseText.tv();
             }
             else if (ext == a.LicenseText.jl())
             {
@@ -643,7 +645,7 @@ namespace App.Embedding
             }
             else if (ext == a.LicenseText.jo())
             {
-                MimeType = a.LicenseText.lr();
+                MimeType = a.LicenseText.tw();
             }
             else if (ext == a.LicenseText.jp())
             {
