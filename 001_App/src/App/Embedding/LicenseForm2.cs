@@ -71,6 +71,7 @@ namespace App.Embedding
             Assembly thisExe = System.Reflection.Assembly.GetExecutingAssembly();
             System.Diagnostics.Process current = Process.GetCurrentProcess();
             FileVersionInfo info = current.MainModule.FileVersionInfo;
+            current.Dispose();
 
             versionLbl.Text = VersionConfigurationHelper.Get(VersionConfigurationHelper.Key.Version) + info.FileVersion;
         }

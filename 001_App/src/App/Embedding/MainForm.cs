@@ -327,8 +327,8 @@ internal class MainForm : Form
 		string text = xmlInTextBox.Text;
 		string text2 = xmlOutTextBox.Text;
 		// The output file must not already exist, so an existing file is never overwritten. The
-		// input XML must exist and at least one PDF must be listed.
-		if (PdfFiles.Count > 0 && !string.IsNullOrEmpty(text) && !string.IsNullOrEmpty(text2) && System.IO.File.Exists(text) && !System.IO.File.Exists(text2))
+		// input XML must exist and one to 200 PDFs must be listed.
+		if (PdfFiles.Count > 0 && PdfFiles.Count <= 200 && !string.IsNullOrEmpty(text) && !string.IsNullOrEmpty(text2) && System.IO.File.Exists(text) && !System.IO.File.Exists(text2))
 		{
 			if (XmlEmbedder.AreSupportedFiles(text, PdfFiles))
 			{

@@ -364,7 +364,7 @@ namespace App.Embedding
         private void LvwXRechnungen_DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
         {
             using StringFormat stringFormat = new() { Alignment = StringAlignment.Center };
-            using Font font = new(lvwXRechnungen.Font.FontFamily, lvwXRechnungen.Font.Height, FontStyle.Bold);
+            using Font font = new(lvwXRechnungen.Font.FontFamily, lvwXRechnungen.Font.Size, FontStyle.Bold);
             e.Graphics.FillRectangle(Brushes.Pink, e.Bounds);
             e.Graphics.DrawString($"{e.Header.Text}", font, Brushes.Black, e.Bounds, stringFormat);
 
