@@ -56,8 +56,7 @@ namespace App.Embedding
         /// </summary>
         internal static String GetAppDirectory()
         {
-            String parent = Path.GetDirectoryName(Path.GetFullPath(new System.Uri(Assembly.GetExecutingAssembly().EscapedCodeBase).LocalPath));
-            return parent;
+            return Path.GetDirectoryName(Path.GetFullPath(new System.Uri(Assembly.GetExecutingAssembly().EscapedCodeBase).LocalPath));
         }
 
         /// <summary>
@@ -270,7 +269,7 @@ namespace App.Embedding
             xmldoc.Save(outputPath);
         }
 
-        private static void AddAttachment(XDocument xmldoc, EmbeddedFile mfd)
+        private static void AddAttachment(XDocument xmldoc, EmbeddedFile embeddedFile)
         {
             XPathNavigator nav = xmldoc.CreateNavigator();
             nav.MoveToFollowing(XPathNodeType.Element);
@@ -282,12 +281,12 @@ namespace App.Embedding
             // handled only by this branch.
             if (namespaces.ContainsKey(a.LicenseText.jt()))
             {
-                XNamespace ram = namespaces[a.LicenseText.jt()];
+                XNamespace cbc = namespaces[a.LicenseText.jt()];
                 XNamespace cac = namespaces[a.LicenseText.ts()];
                 // First() throws InvalidOperationException when the document has no such element.
                 // The attachment always goes beside the references in the first one's parent.
-                XElement refd = xmldoc.Descendants(cac + a.LicenseText.ju()).First().Parent;
-                string internalfilename = mfd.FileName;
+                XElement refdParent = xmldoc.Descendants(cac + a.LicenseText.ju()).First().Parent;
+                string internalfilename = embeddedFile.FileName;
                 int i = 0;
                 bool ready = false;
                 // The uniqueness loop always rebuilds the candidate from the original name, so a
@@ -299,15 +298,15 @@ namespace App.Embedding
 
                     // With no attachment elements yet, any name is free and the loop stops on its
                     // first pass.
-                    if (refd.Elements(cac + a.LicenseText.jv()).Count() != 0)
+                    if (refdParent.Elements(cac + a.LicenseText.jv()).Count() != 0)
                     {
                         // Only the names inside these reference elements are compared, not the
                         // file-name attribute set further down.
-                        if (refd.Elements(cac + a.LicenseText.jv()).Descendants(ram + a.LicenseText.jw()).Where(x => x.Value == internalfilename).Count() > 0)
+                        if (refdParent.Elements(cac + a.LicenseText.jv()).Descendants(cbc + a.LicenseText.jw()).Where(x => x.Value == internalfilename).Count() > 0)
                         {
                             // The counter goes between the base name and the extension, so the
                             // extension and the MIME type stay as they were.
-                            internalfilename = Path.GetFileNameWithoutExtension(mfd.FileName) + i.ToString() + Path.GetExtension(mfd.FileName);
+                            internalfilename = Path.GetFileNameWithoutExtension(embeddedFile.FileName) + i.ToString() + Path.GetExtension(embeddedFile.FileName);
                         }
                         else
                         {
@@ -321,13 +320,13 @@ namespace App.Embedding
                 }
 
                 XElement newdoc = new XElement(cac + a.LicenseText.jv(),
-                    new XElement(ram + a.LicenseText.jw(), internalfilename),
-                    new XElement(ram + a.LicenseText.jx(), a.LicenseText.jy()),
+                    new XElement(cbc + a.LicenseText.jw(), internalfilename),
+                    new XElement(cbc + a.LicenseText.jx(), a.LicenseText.jy()),
                     new XElement(cac + a.LicenseText.jz(),
-                        new XElement(ram + a.LicenseText.tt(),
-                            new XAttribute(a.LicenseText.ka(), mfd.FileName),
-                            new XAttribute(a.LicenseText.kb(), mfd.MimeType),
-                            mfd.Base64Content
+                        new XElement(cbc + a.LicenseText.tt(),
+                            new XAttribute(a.LicenseText.ka(), embeddedFile.FileName),
+                            new XAttribute(a.LicenseText.kb(), embeddedFile.MimeType),
+                            embeddedFile.Base64Content
                             ))
                     );
 
@@ -335,39 +334,39 @@ namespace App.Embedding
                 // The checks run in a fixed order of preference. The new element goes after the
                 // last match of the first element name found, which keeps an existing attachment
                 // group together. Changing the order changes where attachments land.
-                if (refd.Elements(cac + a.LicenseText.jv()).Count() != 0)
+                if (refdParent.Elements(cac + a.LicenseText.jv()).Count() != 0)
                 {
-                    refdinsert = refd.Elements(cac + a.LicenseText.jv()).Last();
+                    refdinsert = refdParent.Elements(cac + a.LicenseText.jv()).Last();
                 }
-                else if (refd.Elements(ram + a.LicenseText.kc()).Count() != 0)
+                else if (refdParent.Elements(cbc + a.LicenseText.kc()).Count() != 0)
                 {
-                    refdinsert = refd.Elements(ram + a.LicenseText.kc()).Last();
+                    refdinsert = refdParent.Elements(cbc + a.LicenseText.kc()).Last();
                 }
-                else if (refd.Elements(ram + a.LicenseText.kd()).Count() != 0)
+                else if (refdParent.Elements(cbc + a.LicenseText.kd()).Count() != 0)
                 {
-                    refdinsert = refd.Elements(ram + a.LicenseText.kd()).Last();
+                    refdinsert = refdParent.Elements(cbc + a.LicenseText.kd()).Last();
                 }
-                else if (refd.Elements(ram + a.LicenseText.ke()).Count() != 0)
+                else if (refdParent.Elements(cbc + a.LicenseText.ke()).Count() != 0)
                 {
-                    refdinsert = refd.Elements(ram + a.LicenseText.ke()).Last();
+                    refdinsert = refdParent.Elements(cbc + a.LicenseText.ke()).Last();
                 }
-                else if (refd.Elements(ram + a.LicenseText.kf()).Count() != 0)
+                else if (refdParent.Elements(cbc + a.LicenseText.kf()).Count() != 0)
                 {
-                    refdinsert = refd.Elements(ram + a.LicenseText.kf()).Last();
+                    refdinsert = refdParent.Elements(cbc + a.LicenseText.kf()).Last();
                 }
-                else if (refd.Elements(ram + a.LicenseText.kg()).Count() != 0)
+                else if (refdParent.Elements(cbc + a.LicenseText.kg()).Count() != 0)
                 {
-                    refdinsert = refd.Elements(ram + a.LicenseText.kg()).Last();
+                    refdinsert = refdParent.Elements(cbc + a.LicenseText.kg()).Last();
                 }
-                else if (refd.Elements(ram + a.LicenseText.kh()).Count() != 0)
+                else if (refdParent.Elements(cbc + a.LicenseText.kh()).Count() != 0)
                 {
-                    refdinsert = refd.Elements(ram + a.LicenseText.kh()).Last();
+                    refdinsert = refdParent.Elements(cbc + a.LicenseText.kh()).Last();
                 }
                 else
                 {
                     // This is the last fallback. If none of these children exist, Last() throws
                     // InvalidOperationException.
-                    refdinsert = refd.Elements(ram + a.LicenseText.ki()).Last();
+                    refdinsert = refdParent.Elements(cbc + a.LicenseText.ki()).Last();
                 }
 
                 refdinsert.AddAfterSelf(newdoc);
@@ -380,11 +379,11 @@ namespace App.Embedding
 
             else if (namespaces.ContainsKey(a.LicenseText.kj()))
             {
-                XNamespace fe = namespaces[a.LicenseText.kj()];
+                XNamespace ram = namespaces[a.LicenseText.kj()];
                 // This branch needs both prefixes. If the second is missing, the indexer throws
                 // KeyNotFoundException.
-                XNamespace xsi = namespaces[a.LicenseText.kk()];
-                string internalfilename = mfd.FileName;
+                XNamespace qdt = namespaces[a.LicenseText.kk()];
+                string internalfilename = embeddedFile.FileName;
                 int i = 0;
                 bool ready = false;
                 while (!ready)
@@ -393,11 +392,11 @@ namespace App.Embedding
 
                     // Unlike the branch above, this searches the whole document, so names are
                     // unique across every attachment element, whatever its parent.
-                    if (xmldoc.Descendants(fe + a.LicenseText.kl()).Count() != 0)
+                    if (xmldoc.Descendants(ram + a.LicenseText.kl()).Count() != 0)
                     {
-                        if (xmldoc.Descendants(fe + a.LicenseText.kl()).Descendants(fe + a.LicenseText.km()).Where(x => x.Value == internalfilename).Count() > 0)
+                        if (xmldoc.Descendants(ram + a.LicenseText.kl()).Descendants(ram + a.LicenseText.km()).Where(x => x.Value == internalfilename).Count() > 0)
                         {
-                            internalfilename = Path.GetFileNameWithoutExtension(mfd.FileName) + i.ToString() + Path.GetExtension(mfd.FileName);
+                            internalfilename = Path.GetFileNameWithoutExtension(embeddedFile.FileName) + i.ToString() + Path.GetExtension(embeddedFile.FileName);
                         }
                         else
                         {
@@ -412,13 +411,13 @@ namespace App.Embedding
 
 
 
-                XElement newdoc = new XElement(fe + a.LicenseText.kl(),
-                    new XElement(fe + a.LicenseText.km(), internalfilename),
-                         new XElement(fe + a.LicenseText.kn(), a.LicenseText.tu()),
-                new XElement(fe + a.LicenseText.ko(),
-                        new XAttribute(a.LicenseText.kb(), mfd.MimeType),
-                        new XAttribute(a.LicenseText.ka(), mfd.FileName),
-                         mfd.Base64Content
+                XElement newdoc = new XElement(ram + a.LicenseText.kl(),
+                    new XElement(ram + a.LicenseText.km(), internalfilename),
+                         new XElement(ram + a.LicenseText.kn(), a.LicenseText.tu()),
+                new XElement(ram + a.LicenseText.ko(),
+                        new XAttribute(a.LicenseText.kb(), embeddedFile.MimeType),
+                        new XAttribute(a.LicenseText.ka(), embeddedFile.FileName),
+                         embeddedFile.Base64Content
                         ));
 
 
@@ -427,103 +426,103 @@ namespace App.Embedding
                 // Same rule as the first format: append after the last existing attachment,
                 // otherwise after the last element of the first name found in this list of
                 // preferences.
-                if (xmldoc.Descendants(fe + a.LicenseText.kl()).Count() != 0)
+                if (xmldoc.Descendants(ram + a.LicenseText.kl()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.kl()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.kl()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.kp()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.kp()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.kp()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.kp()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.kq()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.kq()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.kq()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.kq()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.kr()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.kr()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.kr()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.kr()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.ks()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.ks()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.ks()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.ks()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.kt()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.kt()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.kt()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.kt()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.ku()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.ku()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.ku()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.ku()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.kv()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.kv()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.kv()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.kv()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.kw()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.kw()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.kw()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.kw()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.kx()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.kx()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.kx()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.kx()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.ky()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.ky()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.ky()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.ky()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.kz()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.kz()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.kz()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.kz()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.la()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.la()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.la()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.la()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.lb()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.lb()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.lb()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.lb()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.lc()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.lc()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.lc()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.lc()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.ld()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.ld()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.ld()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.ld()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.le()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.le()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.le()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.le()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.lf()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.lf()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.lf()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.lf()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.lg()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.lg()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.lg()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.lg()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.lh()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.lh()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.lh()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.lh()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.li()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.li()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.li()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.li()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.lj()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.lj()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.lj()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.lj()).Last();
                 }
-                else if (xmldoc.Descendants(fe + a.LicenseText.lk()).Count() != 0)
+                else if (xmldoc.Descendants(ram + a.LicenseText.lk()).Count() != 0)
                 {
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.lk()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.lk()).Last();
                 }
                 else
                 {
                     // If no candidate element exists, Last() throws InvalidOperationException and
                     // nothing is added.
-                    refdinsert = xmldoc.Descendants(fe + a.LicenseText.ll()).Last();
+                    refdinsert = xmldoc.Descendants(ram + a.LicenseText.ll()).Last();
                 }
 
                 refdinsert.AddAfterSelf(newdoc);
@@ -616,9 +615,7 @@ namespace App.Embedding
         public EmbeddedFile(string filepath)
         {
             FullPath = filepath;
-            byte[] bytes;
-            string ext;
-            ext = Path.GetExtension(filepath).ToLower();
+            string ext = Path.GetExtension(filepath).ToLower();
             if (ext == a.LicenseText.ji())
             {
                 MimeType = a.LicenseText.ln();
@@ -667,8 +664,7 @@ namespace App.Embedding
             {
                 MimeType = null;
             }
-            bytes = File.ReadAllBytes(filepath);
-            Base64Content = Convert.ToBase64String(bytes);
+            Base64Content = Convert.ToBase64String(File.ReadAllBytes(filepath));
         }
 
         /// <summary>
