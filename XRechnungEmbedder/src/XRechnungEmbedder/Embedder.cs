@@ -58,9 +58,9 @@ namespace XRechnungEmbedder
         /// <summary>
         /// Fügt ein AdditionalDocumentReference mit im DokumentenInhalt ein.
         /// </summary>
-        private static void EditXml(XDocument y, FileToEmbed fileToEmbed)
+        private static void EditXml(XDocument document, FileToEmbed fileToEmbed)
         {
-            XPathNavigator navigator = y.CreateNavigator();
+            XPathNavigator navigator = document.CreateNavigator();
             // Moves to the root element, so the namespace prefixes declared there decide the
             // format: a "cbc" prefix selects the UBL branch, otherwise a "ram" prefix selects the
             // CII branch.
@@ -74,33 +74,33 @@ namespace XRechnungEmbedder
                 // First() throws if the document has no element of this name. The references stand
                 // side by side in the first one's parent, so its references are checked for
                 // duplicates and used as insertion points.
-                XElement additionalDocumentReference = y.Descendants(cac + "AdditionalDocumentReference").First().Parent;
+                XElement referenceParent = document.Descendants(cac + "AdditionalDocumentReference").First().Parent;
 
                 string name = fileToEmbed.Name;
                 int counter = 0;
-                bool repeat = false;
+                bool ready = false;
 
                 // Searches for an ID that is not taken yet. Example: if "a.pdf" exists, the next
                 // try is "a1.pdf", then "a2.pdf", until one is free. Only the ID changes; the
                 // filename attribute keeps the original name.
-                while (repeat == false)
+                while (ready == false)
                 {
                     counter++;
 
-                    if (additionalDocumentReference.Elements(cac + "AdditionalDocumentReference").Count() != 0)
+                    if (referenceParent.Elements(cac + "AdditionalDocumentReference").Count() != 0)
                     {
-                        if (additionalDocumentReference.Elements(cac + "AdditionalDocumentReference").Descendants(cbc + "ID").Where(x => x.Value == name).Count() > 0)
+                        if (referenceParent.Elements(cac + "AdditionalDocumentReference").Descendants(cbc + "ID").Where(x => x.Value == name).Count() > 0)
                         {
                             name = Path.GetFileNameWithoutExtension(fileToEmbed.Name) + counter.ToString() + Path.GetExtension(fileToEmbed.Name);
                         }
                         else
                         {
-                            repeat = true;
+                            ready = true;
                         }
                     }
                     else
                     {
-                        repeat = true;
+                        ready = true;
                     }
                 }
 
@@ -108,7 +108,7 @@ namespace XRechnungEmbedder
                 // Builds the new reference. The payload is the Base64 text of the embedded binary
                 // object in the Attachment, and mimeCode is null for an extension the mapping does
                 // not know.
-                XElement xDocument = new XElement(cac + "AdditionalDocumentReference",
+                XElement newReference = new XElement(cac + "AdditionalDocumentReference",
                     new XElement(cbc + "ID", name),
                     new XElement(cbc + "DocumentType", "Zusätzliches Dokument"),
                     new XElement(cac + "Attachment",
@@ -118,46 +118,46 @@ namespace XRechnungEmbedder
                             fileToEmbed.Base64String))
                     );
 
-                XElement first;
+                XElement insertAfter;
                 // Picks the element to insert after, in priority order: behind the last existing
                 // reference, otherwise behind the last of the listed child elements. This
                 // keeps the new node after its siblings in schema order.
-                if (additionalDocumentReference.Elements(cac + "AdditionalDocumentReference").Count() != 0)
+                if (referenceParent.Elements(cac + "AdditionalDocumentReference").Count() != 0)
                 {
-                    first = additionalDocumentReference.Elements(cac + "AdditionalDocumentReference").Last();
+                    insertAfter = referenceParent.Elements(cac + "AdditionalDocumentReference").Last();
                 }
-                else if (additionalDocumentReference.Elements(cbc + "DocumentTypeCode").Count() != 0)
+                else if (referenceParent.Elements(cbc + "DocumentTypeCode").Count() != 0)
                 {
-                    first = additionalDocumentReference.Elements(cbc + "DocumentTypeCode").Last();
+                    insertAfter = referenceParent.Elements(cbc + "DocumentTypeCode").Last();
                 }
-                else if (additionalDocumentReference.Elements(cbc + "IssueDate").Count() != 0)
+                else if (referenceParent.Elements(cbc + "IssueDate").Count() != 0)
                 {
-                    first = additionalDocumentReference.Elements(cbc + "IssueDate").Last();
+                    insertAfter = referenceParent.Elements(cbc + "IssueDate").Last();
                 }
-                else if (additionalDocumentReference.Elements(cbc + "IssueTime").Count() != 0)
+                else if (referenceParent.Elements(cbc + "IssueTime").Count() != 0)
                 {
-                    first = additionalDocumentReference.Elements(cbc + "IssueTime").Last();
+                    insertAfter = referenceParent.Elements(cbc + "IssueTime").Last();
                 }
-                else if (additionalDocumentReference.Elements(cbc + "DocumentDescription").Count() != 0)
+                else if (referenceParent.Elements(cbc + "DocumentDescription").Count() != 0)
                 {
-                    first = additionalDocumentReference.Elements(cbc + "DocumentDescription").Last();
+                    insertAfter = referenceParent.Elements(cbc + "DocumentDescription").Last();
                 }
-                else if (additionalDocumentReference.Elements(cbc + "Attachment").Count() != 0)
+                else if (referenceParent.Elements(cbc + "Attachment").Count() != 0)
                 {
-                    first = additionalDocumentReference.Elements(cbc + "Attachment").Last();
+                    insertAfter = referenceParent.Elements(cbc + "Attachment").Last();
                 }
-                else if (additionalDocumentReference.Elements(cbc + "ValidityPeriod").Count() != 0)
+                else if (referenceParent.Elements(cbc + "ValidityPeriod").Count() != 0)
                 {
-                    first = additionalDocumentReference.Elements(cbc + "ValidityPeriod").Last();
+                    insertAfter = referenceParent.Elements(cbc + "ValidityPeriod").Last();
                 }
                 else
                 {
                     // Last() throws if none of the candidate elements exists, so an empty
                     // reference element makes the insertion fail.
-                    first = additionalDocumentReference.Elements(cbc + "IssuerParty").Last();
+                    insertAfter = referenceParent.Elements(cbc + "IssuerParty").Last();
                 }
 
-                first.AddAfterSelf(xDocument);
+                insertAfter.AddAfterSelf(newReference);
             }
             else if (namespaces.ContainsKey("ram"))
             {
@@ -169,33 +169,33 @@ namespace XRechnungEmbedder
 
                 string name = fileToEmbed.Name;
                 int counter = 0;
-                bool repeat = false;
+                bool ready = false;
 
-                while (repeat == false)
+                while (ready == false)
                 {
                     counter++;
 
                     // Unlike the UBL branch, this searches the whole document, so IDs are compared
                     // across every AdditionalReferencedDocument.
-                    if (y.Descendants(ram + "AdditionalReferencedDocument").Count() != 0)
+                    if (document.Descendants(ram + "AdditionalReferencedDocument").Count() != 0)
                     {
-                        if (y.Descendants(ram + "AdditionalReferencedDocument").Descendants(ram + "IssuerAssignedID").Where(x => x.Value == name ).Count() > 0)
+                        if (document.Descendants(ram + "AdditionalReferencedDocument").Descendants(ram + "IssuerAssignedID").Where(x => x.Value == name ).Count() > 0)
                         {
                             name = Path.GetFileNameWithoutExtension(fileToEmbed.Name) + counter.ToString() + Path.GetExtension(fileToEmbed.Name);
                         }
                         else
                         {
-                            repeat = true;
+                            ready = true;
                         }
                     }
                     else
                     {
-                        repeat = true;
+                        ready = true;
                     }
                 }
 
 
-                XElement xDocument = new XElement(ram + "AdditionalReferencedDocument",
+                XElement newReference = new XElement(ram + "AdditionalReferencedDocument",
                     new XElement(ram + "IssuerAssignedID", name),
                     new XElement(ram + "TypeCode", "916"),
                     new XElement(ram + "AttachmentBinaryObject",
@@ -205,78 +205,78 @@ namespace XRechnungEmbedder
                     )
                 );
 
-                XElement first;
+                XElement insertAfter;
                 // Insertion falls back through these elements from first to last; the first one
                 // found anywhere in the document gets the new reference placed after its last
                 // occurrence.
-                if (y.Descendants(ram + "AdditionalReferencedDocument").Count() != 0)
+                if (document.Descendants(ram + "AdditionalReferencedDocument").Count() != 0)
                 {
-                    first = y.Descendants(ram + "AdditionalReferencedDocument").Last();
+                    insertAfter = document.Descendants(ram + "AdditionalReferencedDocument").Last();
                 }
-                else if (y.Descendants(ram + "DetailInformation").Count() != 0)
+                else if (document.Descendants(ram + "DetailInformation").Count() != 0)
                 {
-                    first = y.Descendants(ram + "DetailInformation").Last();
+                    insertAfter = document.Descendants(ram + "DetailInformation").Last();
                 }
-                else if (y.Descendants(ram + "AttachmentBinaryObject").Count() != 0)
+                else if (document.Descendants(ram + "AttachmentBinaryObject").Count() != 0)
                 {
-                    first = y.Descendants(ram + "AttachmentBinaryObject").Last();
+                    insertAfter = document.Descendants(ram + "AttachmentBinaryObject").Last();
                 }
-                else if (y.Descendants(ram + "Insurance").Count() != 0)
+                else if (document.Descendants(ram + "Insurance").Count() != 0)
                 {
-                    first = y.Descendants(ram + "Insurance").Last();
+                    insertAfter = document.Descendants(ram + "Insurance").Last();
                 }
-                else if (y.Descendants(ram + "SpecifiedReferenceDocument").Count() != 0)
+                else if (document.Descendants(ram + "SpecifiedReferenceDocument").Count() != 0)
                 {
-                    first = y.Descendants(ram + "SpecifiedReferenceDocument").Last();
+                    insertAfter = document.Descendants(ram + "SpecifiedReferenceDocument").Last();
                 }
-                else if (y.Descendants(ram + "ReceivableSpecifiedTradeAccountingAccount").Count() != 0)
+                else if (document.Descendants(ram + "ReceivableSpecifiedTradeAccountingAccount").Count() != 0)
                 {
-                    first = y.Descendants(ram + "ReceivableSpecifiedTradeAccountingAccount").Last();
+                    insertAfter = document.Descendants(ram + "ReceivableSpecifiedTradeAccountingAccount").Last();
                 }
-                else if (y.Descendants(ram + "ApplicableProductCharacteristic").Count() != 0)
+                else if (document.Descendants(ram + "ApplicableProductCharacteristic").Count() != 0)
                 {
-                    first = y.Descendants(ram + "ApplicableProductCharacteristic").Last();
+                    insertAfter = document.Descendants(ram + "ApplicableProductCharacteristic").Last();
                 }
-                else if (y.Descendants(ram + "SubordinateTradeLineItemAssociation").Count() != 0)
+                else if (document.Descendants(ram + "SubordinateTradeLineItemAssociation").Count() != 0)
                 {
-                    first = y.Descendants(ram + "SubordinateTradeLineItemAssociation").Last();
+                    insertAfter = document.Descendants(ram + "SubordinateTradeLineItemAssociation").Last();
                 }
-                else if (y.Descendants(ram + "IncludedTradeTax").Count() != 0)
+                else if (document.Descendants(ram + "IncludedTradeTax").Count() != 0)
                 {
-                    first = y.Descendants(ram + "IncludedTradeTax").Last();
+                    insertAfter = document.Descendants(ram + "IncludedTradeTax").Last();
                 }
-                else if (y.Descendants(ram + "ApplicableTradeTax").Count() != 0)
+                else if (document.Descendants(ram + "ApplicableTradeTax").Count() != 0)
                 {
-                    first = y.Descendants(ram + "ApplicableTradeTax").Last();
+                    insertAfter = document.Descendants(ram + "ApplicableTradeTax").Last();
                 }
-                else if (y.Descendants(ram + "BillingSpecifiedPeriod").Count() != 0)
+                else if (document.Descendants(ram + "BillingSpecifiedPeriod").Count() != 0)
                 {
-                    first = y.Descendants(ram + "BillingSpecifiedPeriod").Last();
+                    insertAfter = document.Descendants(ram + "BillingSpecifiedPeriod").Last();
                 }
-                else if (y.Descendants(ram + "DuePayableAmount").Count() != 0)
+                else if (document.Descendants(ram + "DuePayableAmount").Count() != 0)
                 {
-                    first = y.Descendants(ram + "DuePayableAmount").Last();
+                    insertAfter = document.Descendants(ram + "DuePayableAmount").Last();
                 }
-                else if (y.Descendants(ram + "PurchaseOrderReferencedDocument").Count() != 0)
+                else if (document.Descendants(ram + "PurchaseOrderReferencedDocument").Count() != 0)
                 {
-                    first = y.Descendants(ram + "PurchaseOrderReferencedDocument").Last();
+                    insertAfter = document.Descendants(ram + "PurchaseOrderReferencedDocument").Last();
                 }
-                else if (y.Descendants(ram + "UltimateCustomerOrderReferencedDocument").Count() != 0)
+                else if (document.Descendants(ram + "UltimateCustomerOrderReferencedDocument").Count() != 0)
                 {
-                    first = y.Descendants(ram + "UltimateCustomerOrderReferencedDocument").Last();
+                    insertAfter = document.Descendants(ram + "UltimateCustomerOrderReferencedDocument").Last();
                 }
-                else if (y.Descendants(ram + "SpecifiedLogisticsServiceCharge").Count() != 0)
+                else if (document.Descendants(ram + "SpecifiedLogisticsServiceCharge").Count() != 0)
                 {
-                    first = y.Descendants(ram + "SpecifiedLogisticsServiceCharge").Last();
+                    insertAfter = document.Descendants(ram + "SpecifiedLogisticsServiceCharge").Last();
                 }
                 else
                 {
                     // Last() throws if the document contains none of the candidates.
-                    first = y.Descendants(ram + "SpecifiedTradeAllowanceCharge").Last();
+                    insertAfter = document.Descendants(ram + "SpecifiedTradeAllowanceCharge").Last();
                 }
 
 
-                first.AddAfterSelf(xDocument);
+                insertAfter.AddAfterSelf(newReference);
             }
             else
             {
@@ -368,8 +368,7 @@ namespace XRechnungEmbedder
 
             // Loads the whole file into memory. Base64 output is about four thirds of the input
             // size, for example 3 MB of data gives about 4 MB of text.
-            byte[] pdfArray = File.ReadAllBytes(filePath);
-            base64String = Convert.ToBase64String(pdfArray);
+            base64String = Convert.ToBase64String(File.ReadAllBytes(filePath));
         }
 
         /// <summary>
