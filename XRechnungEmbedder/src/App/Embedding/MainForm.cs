@@ -247,12 +247,12 @@ internal class MainForm : Form
 
 	private void XmlInTextBox_DragDrop(object? sender, DragEventArgs e)
 	{
-		string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
+		string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop);
 		// A drop is accepted only when it holds exactly one file with the expected extension.
 		// Anything else is ignored without a message.
-		if (array != null && array.Length == 1 && array[0].ToLower().EndsWith(LicenseText.po()))
+		if (paths != null && paths.Length == 1 && paths[0].ToLower().EndsWith(LicenseText.po()))
 		{
-			xmlInTextBox.Text = array[0];
+			xmlInTextBox.Text = paths[0];
 		}
 	}
 
@@ -268,7 +268,7 @@ internal class MainForm : Form
 	/// <summary>
 	/// Builds an output name next to the input XML that does not exist yet. The plain name is tried
 	/// first, then the counter is appended, starting at 1 and going up. For example, if the first
-	/// two candidates exist, num ends at 2. An empty input returns the text from LicenseText.iu().
+	/// two candidates exist, counter ends at 2. An empty input returns the text from LicenseText.iu().
 	/// </summary>
 	private string GetOutputFileName(bool insideOutFolder)
 	{
@@ -278,18 +278,18 @@ internal class MainForm : Form
 		}
 		string fileNameWithoutExtension = System.IO.Path.GetFileNameWithoutExtension(xmlInTextBox.Text);
 		string directoryName = System.IO.Path.GetDirectoryName(xmlInTextBox.Text);
-		string text = fileNameWithoutExtension + LicenseText.pp();
-		int num = 0;
-		while (System.IO.File.Exists(System.IO.Path.Combine(directoryName, text)))
+		string fileName = fileNameWithoutExtension + LicenseText.pp();
+		int counter = 0;
+		while (System.IO.File.Exists(System.IO.Path.Combine(directoryName, fileName)))
 		{
-			num++;
-			text = fileNameWithoutExtension + LicenseText.pq() + num + LicenseText.po();
+			counter++;
+			fileName = fileNameWithoutExtension + LicenseText.pq() + counter + LicenseText.po();
 		}
 		if (insideOutFolder)
 		{
-			text = System.IO.Path.Combine(directoryName, text);
+			fileName = System.IO.Path.Combine(directoryName, fileName);
 		}
-		return text;
+		return fileName;
 	}
 
 	private void XmlOutBrowseButton_Click(object? sender, System.EventArgs e)
@@ -324,19 +324,19 @@ internal class MainForm : Form
 			MessageBox.Show(this, LicenseText.qa(), LicenseText.ot(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
-		string text = xmlInTextBox.Text;
-		string text2 = xmlOutTextBox.Text;
+		string xmlIn = xmlInTextBox.Text;
+		string xmlOut = xmlOutTextBox.Text;
 		// The output file must not already exist, so an existing file is never overwritten. The
 		// input XML must exist and one to 200 PDFs must be listed.
-		if (PdfFiles.Count > 0 && PdfFiles.Count <= 200 && !string.IsNullOrEmpty(text) && !string.IsNullOrEmpty(text2) && System.IO.File.Exists(text) && !System.IO.File.Exists(text2))
+		if (PdfFiles.Count > 0 && PdfFiles.Count <= 200 && !string.IsNullOrEmpty(xmlIn) && !string.IsNullOrEmpty(xmlOut) && System.IO.File.Exists(xmlIn) && !System.IO.File.Exists(xmlOut))
 		{
-			if (XmlEmbedder.AreSupportedFiles(text, PdfFiles))
+			if (XmlEmbedder.AreSupportedFiles(xmlIn, PdfFiles))
 			{
 				try
 				{
 					// The second argument is true only when both the licence status and the
 					// Aktiviert flag say the copy is activated.
-					XmlEmbedder.SaveXml(text2, licenseStatus == LicenseStatus.Activated && license.Aktiviert);
+					XmlEmbedder.SaveXml(xmlOut, licenseStatus == LicenseStatus.Activated && license.Aktiviert);
 					if (licenseStatus != LicenseStatus.Activated || !license.Aktiviert)
 					{
 						// The trial count is lowered only after SaveXml returns. An
@@ -346,13 +346,13 @@ internal class MainForm : Form
 						remainingCount = TrialRegistry.GetRemainingCount();
 						trialStatusLabel.Text = LicenseText.ph() + remainingCount + ((remainingCount != 1) ? LicenseText.pj() : LicenseText.pi());
 					}
-					string text3 = LicenseText.pr();
+					string message = LicenseText.pr();
 					// A different success text is chosen when more than one PDF was attached.
 					if (PdfFiles.Count > 1)
 					{
-						text3 = LicenseText.ps();
+						message = LicenseText.ps();
 					}
-					MessageBox.Show(this, text3, LicenseText.ov(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(this, message, LicenseText.ov(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					// When auto-new is checked, the inputs are cleared only after a successful
 					// save. A failed save keeps them for another try.
 					if (autoNewCheckBox.Checked)
@@ -375,19 +375,19 @@ internal class MainForm : Form
 		// instead of one per click.
 		System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
 		string newLine = System.Environment.NewLine;
-		if (string.IsNullOrEmpty(text))
+		if (string.IsNullOrEmpty(xmlIn))
 		{
 			stringBuilder.Append(LicenseText.pu() + newLine);
 		}
-		else if (!System.IO.File.Exists(text))
+		else if (!System.IO.File.Exists(xmlIn))
 		{
 			stringBuilder.Append(LicenseText.pv() + newLine);
 		}
-		if (string.IsNullOrEmpty(text2))
+		if (string.IsNullOrEmpty(xmlOut))
 		{
 			stringBuilder.Append(LicenseText.pw() + newLine);
 		}
-		else if (System.IO.File.Exists(text2))
+		else if (System.IO.File.Exists(xmlOut))
 		{
 			stringBuilder.Append(LicenseText.px() + newLine);
 		}
@@ -413,10 +413,10 @@ internal class MainForm : Form
 
 	private void PdfListView_DragDrop(object sender, DragEventArgs e)
 	{
-		string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
-		if (array != null && array.Length != 0)
+		string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop);
+		if (paths != null && paths.Length != 0)
 		{
-			AddPdfs(array.ToList());
+			AddPdfs(paths.ToList());
 		}
 	}
 
@@ -464,25 +464,25 @@ internal class MainForm : Form
 	/// <summary>
 	/// Moves the single selected item by one place: -1 moves it up, 1 moves it down. Nothing
 	/// happens if zero or several items are selected, or if the item would leave the list (moving
-	/// up from index 0, or down from the last index). Because of these bounds checks, num2 is
+	/// up from index 0, or down from the last index). Because of these bounds checks, newIndex is
 	/// always a valid index after the removal.
 	/// </summary>
-	private static void MoveSelectedItem(ListView lv, int position)
+	private static void MoveSelectedItem(ListView lv, int direction)
 	{
-		if (lv.SelectedItems.Count != 0 && lv.SelectedItems.Count == 1 && (position != -1 || lv.SelectedItems[0].Index != 0) && (position != 1 || lv.SelectedItems[0].Index != lv.Items.Count - 1))
+		if (lv.SelectedItems.Count != 0 && lv.SelectedItems.Count == 1 && (direction != -1 || lv.SelectedItems[0].Index != 0) && (direction != 1 || lv.SelectedItems[0].Index != lv.Items.Count - 1))
 		{
-			int num = lv.SelectedItems[0].Index;
-			int num2 = num + position;
+			int currentIndex = lv.SelectedItems[0].Index;
+			int newIndex = currentIndex + direction;
 			ListViewItem listViewItem = lv.SelectedItems[0];
 			// The item is removed and then reinserted at the new index. It is selected again
 			// afterwards so that repeated clicks keep moving the same file.
-			lv.Items.RemoveAt(num);
-			lv.Items.Insert(num2, listViewItem);
-			lv.Items[num2].Selected = true;
+			lv.Items.RemoveAt(currentIndex);
+			lv.Items.Insert(newIndex, listViewItem);
+			lv.Items[newIndex].Selected = true;
 		}
 	}
 
-	private void RemoveButton_Click(object? sender, System.EventArgs stateInfo)
+	private void RemoveButton_Click(object? sender, System.EventArgs e)
 	{
 		RemoveSelectedItems();
 	}
