@@ -83,11 +83,11 @@ namespace XRechnungEmbedder.Tests
 
                 list.Items[0].Selected = true;
                 Assert.False(Field<Control>(form, "btnListItemUp").Enabled);
-                Assert.True(Field<Control>(form, "btnListProcessBack").Enabled);
+                Assert.True(Field<Control>(form, "btnListItemDown").Enabled);
                 list.Items[0].Selected = false;
                 list.Items[1].Selected = true;
                 Assert.True(Field<Control>(form, "btnListItemUp").Enabled);
-                Assert.False(Field<Control>(form, "btnListProcessBack").Enabled);
+                Assert.False(Field<Control>(form, "btnListItemDown").Enabled);
                 form.Close();
             }
         }

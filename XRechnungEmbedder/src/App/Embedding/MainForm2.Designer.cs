@@ -50,14 +50,14 @@ namespace App.Embedding
             sfdXMLSpeichern = new System.Windows.Forms.SaveFileDialog();
             btnPdfSuchen = new MaterialButton();
             btnListItemUp = new MaterialButton();
-            btnListProcessBack = new MaterialButton();
+            btnListItemDown = new MaterialButton();
             btnDeleteReset = new MaterialButton();
             functionStrip = new System.Windows.Forms.MenuStrip();
             tsmiOeffnen = new System.Windows.Forms.ToolStripMenuItem();
             tsmiEinstellungen = new System.Windows.Forms.ToolStripMenuItem();
             tsmiInfo = new System.Windows.Forms.ToolStripMenuItem();
             tslblClose = new System.Windows.Forms.ToolStripMenuItem();
-            btnListView = new MaterialButton();
+            btnReset = new MaterialButton();
             ttps = new System.Windows.Forms.ToolTip(components);
             m_PanelDragDropPDF = new System.Windows.Forms.Panel();
             cbAutoNew = new MaterialCheckbox();
@@ -155,7 +155,7 @@ namespace App.Embedding
             lvwXRechnungen.DragDrop += OnDragDrop;
             lvwXRechnungen.DragEnter += OnDragEnter;
             lvwXRechnungen.KeyDown += LvwXRechnungen_KeyDown;
-            lvwXRechnungen.SelectedIndexChanged += LvsXRechnungen_SelectedIndexChanged;
+            lvwXRechnungen.SelectedIndexChanged += LvwXRechnungen_SelectedIndexChanged;
             // 
             // clnName
             // 
@@ -206,7 +206,7 @@ namespace App.Embedding
             // 
             // tslblActivated
             // 
-            tslblActivated.Font = new System.Drawing.Font(Resources._tslblSprache_Segoeui, 9F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point);
+            tslblActivated.Font = new System.Drawing.Font(Resources._tslblActivated_Segoeui, 9F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point);
             tslblActivated.Name = Resources.tslblActivated;
             tslblActivated.Size = new System.Drawing.Size(104, 17);
             tslblActivated.Text = Resources.tslblActivatedText;
@@ -239,7 +239,7 @@ namespace App.Embedding
             btnZielSuchen.Type = MaterialButton.MaterialButtonType.Contained;
             btnZielSuchen.UseAccentColor = false;
             btnZielSuchen.UseVisualStyleBackColor = true;
-            btnZielSuchen.Click += btnZielA_Click;
+            btnZielSuchen.Click += BtnZielSuchen_Click;
             // 
             // ofdXmlSuchen
             // 
@@ -262,7 +262,7 @@ namespace App.Embedding
             btnPdfSuchen.NoAccentTextColor = System.Drawing.Color.Empty;
             btnPdfSuchen.Size = new System.Drawing.Size(40, 36);
             btnPdfSuchen.TabIndex = 5;
-            ttps.SetToolTip(btnPdfSuchen, Resources.Tooltip_BtnListItemFirst_Title);
+            ttps.SetToolTip(btnPdfSuchen, Resources.Tooltip_BtnPdfSuchen_Title);
             btnPdfSuchen.Type = MaterialButton.MaterialButtonType.Contained;
             btnPdfSuchen.UseAccentColor = false;
             btnPdfSuchen.UseVisualStyleBackColor = true;
@@ -289,30 +289,30 @@ namespace App.Embedding
             btnListItemUp.Type = MaterialButton.MaterialButtonType.Contained;
             btnListItemUp.UseAccentColor = false;
             btnListItemUp.UseVisualStyleBackColor = true;
-            btnListItemUp.Click += BtnListViewBack_Click;
+            btnListItemUp.Click += BtnListItemUp_Click;
             // 
-            // btnListProcessBack
+            // btnListItemDown
             // 
-            btnListProcessBack.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            btnListProcessBack.AutoSize = false;
-            btnListProcessBack.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            btnListProcessBack.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            btnListProcessBack.Density = MaterialButton.MaterialButtonDensity.Default;
-            btnListProcessBack.Depth = 0;
-            btnListProcessBack.HighEmphasis = true;
-            btnListProcessBack.Icon = ImageResources.GetBitmap06();
-            btnListProcessBack.Location = new System.Drawing.Point(732, 331);
-            btnListProcessBack.Margin = new System.Windows.Forms.Padding(4, 6, 4, 6);
-            btnListProcessBack.MouseState = MouseState.HOVER;
-            btnListProcessBack.Name = Resources.btnListProcessBack;
-            btnListProcessBack.NoAccentTextColor = System.Drawing.Color.Empty;
-            btnListProcessBack.Size = new System.Drawing.Size(40, 36);
-            btnListProcessBack.TabIndex = 7;
-            ttps.SetToolTip(btnListProcessBack, Resources.Tooltip_BtnListItemDown_Title);
-            btnListProcessBack.Type = MaterialButton.MaterialButtonType.Contained;
-            btnListProcessBack.UseAccentColor = false;
-            btnListProcessBack.UseVisualStyleBackColor = true;
-            btnListProcessBack.Click += BtnListViewForward_Click;
+            btnListItemDown.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            btnListItemDown.AutoSize = false;
+            btnListItemDown.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            btnListItemDown.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            btnListItemDown.Density = MaterialButton.MaterialButtonDensity.Default;
+            btnListItemDown.Depth = 0;
+            btnListItemDown.HighEmphasis = true;
+            btnListItemDown.Icon = ImageResources.GetBitmap06();
+            btnListItemDown.Location = new System.Drawing.Point(732, 331);
+            btnListItemDown.Margin = new System.Windows.Forms.Padding(4, 6, 4, 6);
+            btnListItemDown.MouseState = MouseState.HOVER;
+            btnListItemDown.Name = Resources.btnListItemDown;
+            btnListItemDown.NoAccentTextColor = System.Drawing.Color.Empty;
+            btnListItemDown.Size = new System.Drawing.Size(40, 36);
+            btnListItemDown.TabIndex = 7;
+            ttps.SetToolTip(btnListItemDown, Resources.Tooltip_BtnListItemDown_Title);
+            btnListItemDown.Type = MaterialButton.MaterialButtonType.Contained;
+            btnListItemDown.UseAccentColor = false;
+            btnListItemDown.UseVisualStyleBackColor = true;
+            btnListItemDown.Click += BtnListItemDown_Click;
             // 
             // btnDeleteReset
             // 
@@ -335,7 +335,7 @@ namespace App.Embedding
             btnDeleteReset.Type = MaterialButton.MaterialButtonType.Contained;
             btnDeleteReset.UseAccentColor = false;
             btnDeleteReset.UseVisualStyleBackColor = true;
-            btnDeleteReset.Click += TsmiAusListeEntfernen_Click;
+            btnDeleteReset.Click += BtnDeleteReset_Click;
             // 
             // functionStrip
             // 
@@ -351,14 +351,14 @@ namespace App.Embedding
             tsmiOeffnen.Name = Resources.tsmiOeffnen;
             tsmiOeffnen.Size = new System.Drawing.Size(80, 20);
             tsmiOeffnen.Text = Resources.tsmiPdfOeffnen;
-            tsmiOeffnen.Click += TslblSprache_Click;
+            tsmiOeffnen.Click += TsmiOeffnen_Click;
             // 
             // tsmiEinstellungen
             // 
             tsmiEinstellungen.Name = Resources.tsmiEinstellungen;
             tsmiEinstellungen.Size = new System.Drawing.Size(40, 20);
             tsmiEinstellungen.Text = Resources.Einstellungen;
-            tsmiEinstellungen.Click += btnLizenzkeyEntsperren_Click;
+            tsmiEinstellungen.Click += TsmiEinstellungen_Click;
             // 
             // tsmiInfo
             // 
@@ -374,27 +374,27 @@ namespace App.Embedding
             tslblClose.Text = Resources.tslblSChließen;
             tslblClose.Click += TslblClose_Click;
             // 
-            // btnListView
+            // btnReset
             // 
-            btnListView.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            btnListView.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            btnListView.Density = MaterialButton.MaterialButtonDensity.Default;
-            btnListView.Depth = 0;
-            btnListView.HighEmphasis = true;
-            btnListView.Icon = null;
-            btnListView.Location = new System.Drawing.Point(29, 553);
-            btnListView.Margin = new System.Windows.Forms.Padding(4, 6, 4, 6);
-            btnListView.MouseState = MouseState.HOVER;
-            btnListView.Name = Resources.btnListView;
-            btnListView.NoAccentTextColor = System.Drawing.Color.Empty;
-            btnListView.Size = new System.Drawing.Size(64, 36);
-            btnListView.TabIndex = 10;
-            btnListView.Text = Resources.btnListView_text;
-            ttps.SetToolTip(btnListView, Resources.btnListView_ToolT);
-            btnListView.Type = MaterialButton.MaterialButtonType.Text;
-            btnListView.UseAccentColor = false;
-            btnListView.UseVisualStyleBackColor = true;
-            btnListView.Click += BtnReset_Click;
+            btnReset.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            btnReset.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            btnReset.Density = MaterialButton.MaterialButtonDensity.Default;
+            btnReset.Depth = 0;
+            btnReset.HighEmphasis = true;
+            btnReset.Icon = null;
+            btnReset.Location = new System.Drawing.Point(29, 553);
+            btnReset.Margin = new System.Windows.Forms.Padding(4, 6, 4, 6);
+            btnReset.MouseState = MouseState.HOVER;
+            btnReset.Name = Resources.btnReset;
+            btnReset.NoAccentTextColor = System.Drawing.Color.Empty;
+            btnReset.Size = new System.Drawing.Size(64, 36);
+            btnReset.TabIndex = 10;
+            btnReset.Text = Resources.btnReset_text;
+            ttps.SetToolTip(btnReset, Resources.btnReset_ToolT);
+            btnReset.Type = MaterialButton.MaterialButtonType.Text;
+            btnReset.UseAccentColor = false;
+            btnReset.UseVisualStyleBackColor = true;
+            btnReset.Click += BtnReset_Click;
             // 
             // m_PanelDragDropPDF
             // 
@@ -436,9 +436,9 @@ namespace App.Embedding
             ClientSize = new System.Drawing.Size(779, 632);
             Controls.Add(cbAutoNew);
             Controls.Add(m_PanelDragDropPDF);
-            Controls.Add(btnListView);
+            Controls.Add(btnReset);
             Controls.Add(btnDeleteReset);
-            Controls.Add(btnListProcessBack);
+            Controls.Add(btnListItemDown);
             Controls.Add(btnListItemUp);
             Controls.Add(btnPdfSuchen);
             Controls.Add(btnZielSuchen);
@@ -457,7 +457,7 @@ namespace App.Embedding
             Text = Resources.fOberflaecheText;
             FormClosing += FOberflaeche_FormClosing;
             DragDrop += TbX_DragDrop;
-            DragEnter += TbZ_DragEnter;
+            DragEnter += MainForm2_DragEnter;
             statusBar.ResumeLayout(false);
             statusBar.PerformLayout();
             functionStrip.ResumeLayout(false);
@@ -482,14 +482,14 @@ namespace App.Embedding
         private System.Windows.Forms.SaveFileDialog sfdXMLSpeichern;
         private MaterialButton btnPdfSuchen;
         private MaterialButton btnListItemUp;
-        private MaterialButton btnListProcessBack;
+        private MaterialButton btnListItemDown;
         private MaterialButton btnDeleteReset;
         private System.Windows.Forms.MenuStrip functionStrip;
         private System.Windows.Forms.ToolStripMenuItem tsmiOeffnen;
         private System.Windows.Forms.ToolStripMenuItem tsmiEinstellungen;
         private System.Windows.Forms.ToolStripMenuItem tsmiInfo;
         private System.Windows.Forms.ImageList ils;
-        private MaterialButton btnListView;
+        private MaterialButton btnReset;
         private System.Windows.Forms.ToolStripStatusLabel tslblActivated;
         private System.Windows.Forms.ToolTip ttps;
         private System.Windows.Forms.Panel m_PanelDragDropPDF;

@@ -177,7 +177,7 @@ namespace App.Embedding
             {
                 ofdXmlSuchen.Multiselect = false;
                 if (!string.IsNullOrEmpty(Properties.Settings.Default.XrechnungInDirectory)) ofdXmlSuchen.InitialDirectory = Properties.Settings.Default.XrechnungInDirectory;
-                ofdXmlSuchen.Filter = Resources.fOberflaeche_btnXRechungSuchen_Click_xml_pdf;
+                ofdXmlSuchen.Filter = Resources.fOberflaeche_btnXRechungSuchen_Click_xml;
             }
             else
             {
@@ -219,21 +219,21 @@ namespace App.Embedding
             {
                 string dateiName = Path.GetFileNameWithoutExtension(tbX.Text);
                 string pfad = Path.GetDirectoryName(tbX.Text);
-                string neuerDateiname = dateiName + Resources.Resources_autoFilename__pdf;
+                string neuerDateiname = dateiName + Resources.Resources_autoFilename__xml;
                 int i = 0;
                 while (File.Exists(Path.Combine(pfad, neuerDateiname)))
                 {
                     i++;
-                    neuerDateiname = dateiName + Resources.Resources_autoFilename__ + i.ToString() + Resources.TextDropText_pdf;
+                    neuerDateiname = dateiName + Resources.Resources_autoFilename__ + i.ToString() + Resources.TextDropText_xml;
                 }
                 if(fileExistsCheck==true) neuerDateiname = Path.Combine(pfad, neuerDateiname);
                 return neuerDateiname;
             }
         }
 
-        private void btnZielA_Click(object sender, EventArgs e)
+        private void BtnZielSuchen_Click(object sender, EventArgs e)
         {
-            sfdXMLSpeichern.Filter = Resources.fOberflaeche_btnXRechungSuchen_Click_xml_pdf;
+            sfdXMLSpeichern.Filter = Resources.fOberflaeche_btnXRechungSuchen_Click_xml;
             sfdXMLSpeichern.RestoreDirectory = true;
             if (!string.IsNullOrEmpty(Properties.Settings.Default.XrechnungOutDirectory)) sfdXMLSpeichern.InitialDirectory = Properties.Settings.Default.XrechnungOutDirectory;
             if (!string.IsNullOrEmpty(tbZ.Text)) sfdXMLSpeichern.FileName = tbZ.Text;
@@ -334,7 +334,7 @@ namespace App.Embedding
             else MaterialMessageBox.Show(this, Resources.fOberflaeche_btnEinbetten_Click_ProgrammlaufDurchLizenzkeyFreigeben, Resources.fOberflaecheMessageboxHinweis, MessageBoxButtons.OK, MessageBoxIcon.Warning, true, FlexibleMaterialForm.ButtonsPosition.Right);
         }
 
-        private void btnLizenzkeyEntsperren_Click(object sender, EventArgs e)
+        private void TsmiEinstellungen_Click(object sender, EventArgs e)
         {
             // The dialog gets the current status and license. Nothing here reloads them after it
             // closes.
@@ -366,7 +366,7 @@ namespace App.Embedding
             using StringFormat stringFormat = new() { Alignment = StringAlignment.Center };
             using Font font = new(lvwXRechnungen.Font.FontFamily, lvwXRechnungen.Font.Size, FontStyle.Bold);
             e.Graphics.FillRectangle(Brushes.Pink, e.Bounds);
-            e.Graphics.DrawString($"{e.Header.Text}", font, Brushes.Black, e.Bounds, stringFormat);
+            e.Graphics.DrawString(e.Header.Text, font, Brushes.Black, e.Bounds, stringFormat);
 
         }
         #endregion
@@ -383,14 +383,14 @@ namespace App.Embedding
             }
         }
 
-        private void TsmiAusListeEntfernen_Click(object sender, EventArgs e)
+        private void BtnDeleteReset_Click(object sender, EventArgs e)
         {
             DeleteSelectedFromFilesystem();
         }
         #endregion
 
-        #region Sprache
-        private void TslblSprache_Click(object sender, EventArgs e)
+        #region Aktivierung
+        private void TsmiOeffnen_Click(object sender, EventArgs e)
         {
             DialogResult dr = DialogResult.Cancel;
             using (LicenseForm f1 = new())
@@ -415,12 +415,12 @@ namespace App.Embedding
         {
             var paths = (string[])e.Data.GetData(DataFormats.FileDrop);
             // Only a drop of exactly one file is taken into the source box.
-            if (paths != null && paths.Count() == 1 && paths[0].ToLower().EndsWith(Resources.TextDropText_pdf)) tbX.Text = paths.ToList()[0];
+            if (paths != null && paths.Count() == 1 && paths[0].ToLower().EndsWith(Resources.TextDropText_xml)) tbX.Text = paths[0];
         }
 
         #endregion
 
-        private void TbZ_DragEnter(object sender, DragEventArgs e)
+        private void MainForm2_DragEnter(object sender, DragEventArgs e)
         {
             e.Effect = DragDropEffects.Copy;
         }
@@ -441,7 +441,7 @@ namespace App.Embedding
             lvwXRechnungen.Items.Clear();
         }
 
-        private void LvsXRechnungen_SelectedIndexChanged(object sender, EventArgs e)
+        private void LvwXRechnungen_SelectedIndexChanged(object sender, EventArgs e)
         {
             btnDeleteReset.Enabled = lvwXRechnungen.SelectedIndices.Count > 0;
             // Up is enabled only with a single selection that is not the first item. Down, below,
@@ -449,16 +449,16 @@ namespace App.Embedding
             // getPDFs returns.
             btnListItemUp.Enabled = lvwXRechnungen.SelectedIndices.Count == 1 && lvwXRechnungen.Items[0].Selected == false;
 
-            btnListProcessBack.Enabled = lvwXRechnungen.SelectedIndices.Count == 1 && lvwXRechnungen.Items[lvwXRechnungen.Items.Count - 1].Selected == false;
+            btnListItemDown.Enabled = lvwXRechnungen.SelectedIndices.Count == 1 && lvwXRechnungen.Items[lvwXRechnungen.Items.Count - 1].Selected == false;
         }
 
-        private void BtnListViewBack_Click(object sender, EventArgs e)
+        private void BtnListItemUp_Click(object sender, EventArgs e)
         {
             MoveItem(lvwXRechnungen, -1);
             lvwXRechnungen.Focus();
         }
 
-        private void BtnListViewForward_Click(object sender, EventArgs e)
+        private void BtnListItemDown_Click(object sender, EventArgs e)
         {
             MoveItem(lvwXRechnungen, 1);
             lvwXRechnungen.Focus();
