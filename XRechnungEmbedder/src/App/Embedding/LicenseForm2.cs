@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using XRechnungEmbedder.Q;
 using XRechnungEmbedderLicenseClass;
@@ -68,7 +67,6 @@ namespace App.Embedding
         {
             base.OnLoad(e);
 
-            Assembly thisExe = System.Reflection.Assembly.GetExecutingAssembly();
             System.Diagnostics.Process current = Process.GetCurrentProcess();
             FileVersionInfo info = current.MainModule.FileVersionInfo;
             current.Dispose();

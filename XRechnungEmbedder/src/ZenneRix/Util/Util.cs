@@ -14,8 +14,7 @@ namespace ZenneRix.Util
 
         internal static string GetCurrentUsername()
         {
-            var wi = WindowsIdentity.GetCurrent();
-            return wi.Name;
+            return WindowsIdentity.GetCurrent().Name;
         }
 
         private static string GetLogFileName()
