@@ -429,7 +429,7 @@ internal class MainForm : Form
 	{
 		using StringFormat stringFormat = new StringFormat();
 		stringFormat.Alignment = StringAlignment.Center;
-		using Font font = new Font(pdfListView.Font.FontFamily, pdfListView.Font.Height, FontStyle.Bold);
+		using Font font = new Font(pdfListView.Font.FontFamily, pdfListView.Font.Size, FontStyle.Bold);
 		e.Graphics.FillRectangle(Brushes.Pink, e.Bounds);
 		e.Graphics.DrawString(e.Header.Text, font, Brushes.Black, e.Bounds, stringFormat);
 	}
